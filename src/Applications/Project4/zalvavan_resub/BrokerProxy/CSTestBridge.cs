@@ -28,15 +28,15 @@ namespace CSTestBridge
             string line = "==========================================";
             Console.Write("\n  {0}\n {1}\n\n", dir, line);
 
-            bridgeToCPPengine.Bridge bride = new bridgeToCPPengine.Bridge();
+            bridgeToCPPengine.Bridge bridge = new bridgeToCPPengine.Bridge();
 
             if (args.Length > 0)
             {
-                if (bride.attach(args[0]) == true)
+                if (bridge.attach(args[0]) == true)
                 {
                     Console.Write("\n  Processing file: {0}\n {1}", args[0], line);
                     string tok = "";
-                    while (bride.GetTok(ref tok))
+                    while (bridge.GetTok(ref tok))
                     {
                         if (tok[0] != '\n')
                             Console.Write("\n  {0}", tok);
